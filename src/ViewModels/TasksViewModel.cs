@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel.DomainServices.Client;
 using System.Windows;
-using System.Windows.Controls;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 using WebinarProject.Assets.Resources;
 using WebinarProject.Core;
 using WebinarProject.Web;
