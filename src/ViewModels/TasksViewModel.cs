@@ -57,7 +57,7 @@ namespace WebinarProject.ViewModels
             LoadTasks();
         }
 
-        #region SaveComand
+        #region SaveCommand
 
         public DelegateCommand SaveCommand { get; set; }
 
